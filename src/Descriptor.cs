@@ -8,7 +8,7 @@ namespace AdvancedInspector
     /// <summary>
     /// Descriptor Attribute
     /// </summary>
-    [AttributeUsage(AttributeTargets.Class | AttributeTargets.Enum | AttributeTargets.Method | AttributeTargets.Property | AttributeTargets.Field | AttributeTargets.Interface, Inherited = false)]
+    [AttributeUsage(AttributeTargets.Class | AttributeTargets.Enum | AttributeTargets.Method | AttributeTargets.Property | AttributeTargets.Field | AttributeTargets.Interface, Inherited = true)]
     public class DescriptorAttribute : Attribute, IRuntimeAttribute
     {
         #region Constructors

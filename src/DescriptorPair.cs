@@ -11,7 +11,7 @@ namespace AdvancedInspector
         #region Constructor
 
         /// <summary>
-        /// Value is not checked for null, but Equals later calls a method on it.
+        /// Value may be null; a null value equals only another null value.
         /// </summary>
         public DescriptorPair(object value, DescriptorAttribute descriptor)
         {
@@ -49,15 +49,12 @@ namespace AdvancedInspector
                 return false;
             }
 
-            // Throws if this pair's Value is null.
-            return this.Value.Equals(item.Value);
+            return object.Equals(this.Value, item.Value);
         }
 
         public override int GetHashCode()
         {
-            // Reference-based hash, so equal pairs can hash apart; hashed collections will not
-            // match them up.
-            return base.GetHashCode();
+            return this.Value == null ? 0 : this.Value.GetHashCode();
         }
 
         /// <summary>
