@@ -1,5 +1,4 @@
 using System;
-using UnityEngine;
 
 namespace AdvancedInspector
 {
@@ -44,7 +43,7 @@ namespace AdvancedInspector
         public override bool Equals(object obj)
         {
             DescriptorPair item = obj as DescriptorPair;
-            if (item == (DescriptorPair)null)
+            if (item == null)
             {
                 return false;
             }

@@ -14,9 +14,9 @@ namespace AdvancedInspector
         /// The argument is cast straight to Enum, so anything that is not an enum value throws
         /// InvalidCastException when the attribute is built.
         /// </summary>
-        public TabAttribute(System.Object tab)
+        public TabAttribute(object tab)
         {
-            this.tab = ((Enum)tab);
+            this.tab = (Enum)tab;
         }
 
         #endregion
