@@ -246,7 +246,7 @@ namespace AdvancedInspector
         string description = string.Empty;
         string url = string.Empty;
         Texture icon;
-        Color color = new Color(0.0f, 0.0f, 0.0f, 0.0f);
+        Color color = TRANSPARENT;
         string methodName = string.Empty;
         List<Delegate> delegates = new List<Delegate>();
 

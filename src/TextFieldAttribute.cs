@@ -15,17 +15,17 @@ namespace AdvancedInspector
         /// field default for path is overwritten.
         /// </summary>
         public TextFieldAttribute(TextFieldType type)
-            : this(type, TITLE, string.Empty, string.Empty)
+            : this(type, TITLE, PATH, EXTENSION)
         {
         }
 
         public TextFieldAttribute(TextFieldType type, string title)
-            : this(type, title, string.Empty, string.Empty)
+            : this(type, title, PATH, EXTENSION)
         {
         }
 
         public TextFieldAttribute(TextFieldType type, string title, string path)
-            : this(type, title, path, string.Empty)
+            : this(type, title, path, EXTENSION)
         {
         }
 
@@ -46,9 +46,6 @@ namespace AdvancedInspector
         #region Constants 
 
         const string TITLE = "Select Path...";
-        /// <summary>
-        /// The caller passes string.Empty directly, so PATH and EXTENSION are never read here.
-        /// </summary>
         const string PATH = "";
         const string EXTENSION = "";
 
